@@ -14,9 +14,9 @@ namespace WcfCompute
         }
         public string GetData(int value)
         {
-            // Example: value 3 sends 9 to the client before the reply returns; int multiplication
-            // can overflow for large inputs before widening to double.
-            callb.FooCallback(value * value);
+            // Example: value 3 sends 9 to the client before the reply returns; the square is
+            // computed in double, so large inputs do not overflow.
+            callb.FooCallback((double)value * value);
             return string.Format("你输入的值是: {0}", value);
         }
 

@@ -3,7 +3,7 @@ namespace SilverlightApplication1.ServiceReference1 {
     /// ServiceContract
     /// </summary>
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
-    [global::System.ServiceModel.ServiceContractAttribute(Namespace="sollalix", ConfigurationName="ServiceReference1.IService", CallbackContract=typeof(global::SilverlightApplication1.ServiceReference1.IServiceCallback))]
+    [global::System.ServiceModel.ServiceContractAttribute(Namespace="sollalix", ConfigurationName="ServiceReference1.IService", CallbackContract=typeof(global::WcfCompute.IDuplexCallBack))]
     public interface IService {
         /// <summary>
         /// OperationContract
@@ -23,12 +23,12 @@ namespace SilverlightApplication1.ServiceReference1 {
         /// </summary>
         [global::System.ServiceModel.OperationContractAttribute(AsyncPattern=true, Action="sollalix/IService/GetDataUsingDataContract", ReplyAction="sollalix/IService/GetDataUsingDataContractResponse")]
         
-        System.IAsyncResult BeginGetDataUsingDataContract(SilverlightApplication1.ServiceReference1.CompositeType composite, System.AsyncCallback callback, object asyncState);
+        System.IAsyncResult BeginGetDataUsingDataContract(WcfCompute.CompositeType composite, System.AsyncCallback callback, object asyncState);
         
         /// <summary>
         /// Completes BeginGetDataUsingDataContract and returns the CompositeType from the reply, so
         /// read results here, not from the object that was passed in.
         /// </summary>
-        SilverlightApplication1.ServiceReference1.CompositeType EndGetDataUsingDataContract(System.IAsyncResult result);
+        WcfCompute.CompositeType EndGetDataUsingDataContract(System.IAsyncResult result);
     }
 }

@@ -1,0 +1,14 @@
+using System.ServiceModel;
+
+namespace WcfCompute
+{
+    [ServiceContract(Namespace = "sollalix", CallbackContract = typeof(IDuplexCallBack))]
+    public interface IService
+    {
+        [OperationContract]
+        string GetData(int value);
+
+        [OperationContract]
+        CompositeType GetDataUsingDataContract(CompositeType composite);
+    }
+}

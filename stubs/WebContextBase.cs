@@ -1,0 +1,12 @@
+// Stand-in for the base class of WCF RIA Services' client, which no package registry here serves;
+// it holds only the members that WebContext uses.
+namespace System.ServiceModel.DomainServices.Client.ApplicationServices
+{
+    public abstract class WebContextBase
+    {
+        /// <summary>
+        /// The application's registered web context.
+        /// </summary>
+        public static WebContextBase Current { get; }
+    }
+}
