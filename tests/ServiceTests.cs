@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Net;
 using System.ServiceModel;
 using WcfCompute;
 using IService = SilverlightApplication1.ServiceReference1.IService;
@@ -10,8 +11,9 @@ public class ServiceTests : IClassFixture<ServiceTests.Server>, IDuplexCallBack
     public class Server : IDisposable
     {
         public const string Address = "net.tcp://localhost:45020/Service";
-        readonly ServiceHost host = Program.Open(Address);
-        public void Dispose() { host.Close(); }
+        public const string PolicyAddress = "http://localhost:45080/";
+        readonly ServiceHost[] hosts = Program.Open(Address, PolicyAddress);
+        public void Dispose() { foreach (var host in hosts) host.Close(); }
     }
 
     readonly BlockingCollection<double> callbacks = new BlockingCollection<double>();
@@ -49,5 +51,15 @@ public class ServiceTests : IClassFixture<ServiceTests.Server>, IDuplexCallBack
     public void NullCompositeComesBackAsFault()
     {
         Assert.ThrowsAny<FaultException>(() => Send(null));
+    }
+
+    [Fact]
+    public void PolicyFileIsServedOverHttp()
+    {
+        var web = new WebClient();
+        var policy = web.DownloadString(Server.PolicyAddress + "ClientAccessPolicy.xml");
+        Assert.Equal("application/xml", web.ResponseHeaders["Content-Type"]);
+        Assert.Contains("<domain uri=\"*\" />", policy);
+        Assert.Contains("<socket-resource port=\"4502-4534\" protocol=\"tcp\" />", policy);
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.ServiceModel;
+using System.ServiceModel.Web;
 
 namespace WcfCompute
 {
@@ -8,22 +9,30 @@ namespace WcfCompute
     {
         static void Main()
         {
-            var address = ConfigurationManager.AppSettings["ServiceAddress"];
-            var host = Open(address);
-            Console.WriteLine("WcfCompute is running at {0}; press Enter to stop.", address);
+            var settings = ConfigurationManager.AppSettings;
+            var hosts = Open(settings["ServiceAddress"], settings["PolicyAddress"]);
+            Console.WriteLine("WcfCompute is running at {0}, its policy at {1}; press Enter to stop.", settings["ServiceAddress"], settings["PolicyAddress"]);
             Console.ReadLine();
-            host.Close();
+            foreach (var host in hosts)
+            {
+                host.Close();
+            }
         }
 
         /// <summary>
-        /// Opens Service on net.tcp with no transport security, the mode a Silverlight client can use.
+        /// Opens Service on net.tcp with no transport security, the mode a Silverlight client can use,
+        /// and DomainService, which serves ClientAccessPolicy.xml over HTTP.
         /// </summary>
-        public static ServiceHost Open(string address)
+        public static ServiceHost[] Open(string serviceAddress, string policyAddress)
         {
-            var host = new ServiceHost(typeof(Service));
-            host.AddServiceEndpoint(typeof(IService), new NetTcpBinding(SecurityMode.None), address);
-            host.Open();
-            return host;
+            var service = new ServiceHost(typeof(Service));
+            service.AddServiceEndpoint(typeof(IService), new NetTcpBinding(SecurityMode.None), serviceAddress);
+            var hosts = new[] { service, new WebServiceHost(typeof(DomainService), new Uri(policyAddress)) };
+            foreach (var host in hosts)
+            {
+                host.Open();
+            }
+            return hosts;
         }
     }
 }
