@@ -7,6 +7,6 @@ namespace System.ServiceModel.DomainServices.Client.ApplicationServices
         /// <summary>
         /// The application's registered web context.
         /// </summary>
-        public static WebContextBase Current { get; }
+        public static WebContextBase Current { get; set; }
     }
 }
